@@ -49,6 +49,9 @@ namespace Backend.Tests
         {
             PlayerSettings.bundleIdentifier = "com.company.product";
             PlayerSettings.bundleVersion = "1.0";
+            PlayerSettings.productName = "Product";
+            PlayerSettings.companyName = "Company";
+            PlayerSettings.BlackBerry.tokenAuthor = string.Empty;
             PlayerSettings.defaultInterfaceOrientation = UIOrientation.AutoRotation;
             PlayerSettings.allowedAutorotateToPortrait = PlayerSettings.allowedAutorotateToPortraitUpsideDown = true;
             PlayerSettings.allowedAutorotateToLandscapeLeft = PlayerSettings.allowedAutorotateToLandscapeRight = true;
@@ -133,6 +136,7 @@ namespace Backend.Tests
         [Theory]
         [InlineData("", "y\n/tokens/t.bar\n", "/tokens/t.bar", "Not selected.")]
         [InlineData("/old.bar", "n\n", "/old.bar", "/old.bar")]
+        [InlineData("/old.bar", "y\n\n", "/old.bar", "/old.bar")]
         public void BrowseRowReturnsTypedPathOnlyWhenPressed(string current, string typed, string expected, string shown)
         {
             Console.SetIn(new StringReader(typed));
@@ -196,6 +200,22 @@ namespace Backend.Tests
                 Assert.DoesNotContain("<buildId>", manifest);
             else
                 Assert.Contains("<buildId>" + buildId + "</buildId>", manifest);
+        }
+
+        [Fact]
+        public void ManifestEscapesNames()
+        {
+            PlayerSettings.productName = "Tom & Jerry <2>";
+            PlayerSettings.companyName = "Smith & Sons";
+            PlayerSettings.BlackBerry.tokenAuthor = "A & B";
+
+            Build(BuildOptions.None);
+
+            var manifest = new System.Xml.XmlDocument();
+            manifest.LoadXml(Manifest());
+            Assert.Equal("Tom & Jerry <2>", manifest.DocumentElement["name"].InnerText);
+            Assert.Equal("Smith & Sons", manifest.DocumentElement["publisher"].InnerText);
+            Assert.Equal("A & B", manifest.DocumentElement["author"].InnerText);
         }
 
         [Theory]

@@ -27,10 +27,14 @@ namespace UnityEditor.BB10
             GUILayout.TextField(label, GUILayout.MaxWidth(windowWidth - 110f - labelWidth - 15f));
             if (GUILayout.Button(EditorGUIUtility.TextContent("PlayerSettings.BrowseGeneric"), kButtonWidth))
             {
+                string chosen;
                 if (saveFile)
-                    property = EditorUtility.SaveFilePanel(EditorGUIUtility.TextContent("PlayerSettings.BrowseGeneric").text, dir, "DebugToken.bar", extension);
+                    chosen = EditorUtility.SaveFilePanel(EditorGUIUtility.TextContent("PlayerSettings.BrowseGeneric").text, dir, "DebugToken.bar", extension);
                 else
-                    property = EditorUtility.OpenFilePanel(EditorGUIUtility.TextContent("PlayerSettings.BrowseGeneric").text, dir, extension);
+                    chosen = EditorUtility.OpenFilePanel(EditorGUIUtility.TextContent("PlayerSettings.BrowseGeneric").text, dir, extension);
+                // A cancelled panel returns an empty string, which keeps the path already chosen.
+                if (chosen.Length != 0)
+                    property = chosen;
             }
             GUILayout.EndHorizontal();
             return property;

@@ -246,8 +246,8 @@ namespace UnityEditor.BB10
 
         /// <summary>
         /// Writes the descriptor line by line as text, placing values from the arguments and
-        /// PlayerSettings between fixed tags. It returns true once the writer is closed; the caller
-        /// logs an error only on false.
+        /// PlayerSettings between fixed tags, with the author, name and publisher escaped. It returns
+        /// true once the writer is closed; the caller logs an error only on false.
         /// </summary>
         static bool CreateManifest(string manifestPath, string packageName, string appName, string publisherName, string iconName,
                                    string splashSquare, string splashLandscape, string splashPortrait, string[] version_buildId, BuildOptions options)
@@ -260,14 +260,14 @@ namespace UnityEditor.BB10
 
             // Author and author id come from the token settings in PlayerSettings.BlackBerry, not
             // from the publisherName argument.
-            sw.WriteLine("\t<author>" + PlayerSettings.BlackBerry.tokenAuthor + "</author>");
+            sw.WriteLine("\t<author>" + System.Security.SecurityElement.Escape(PlayerSettings.BlackBerry.tokenAuthor) + "</author>");
             sw.WriteLine("\t<authorId>" + PlayerSettings.BlackBerry.tokenAuthorId + "</authorId>");
 
             sw.WriteLine("\t<id>" + packageName + "</id>");
             sw.WriteLine("\t<filename>Release/BB10Player</filename>");
-            sw.WriteLine("\t<name>" + appName + "</name>");
+            sw.WriteLine("\t<name>" + System.Security.SecurityElement.Escape(appName) + "</name>");
             sw.WriteLine("\t<description>Powered by Unity3D</description>");
-            sw.WriteLine("\t<publisher>" + publisherName + "</publisher>");
+            sw.WriteLine("\t<publisher>" + System.Security.SecurityElement.Escape(publisherName) + "</publisher>");
             sw.WriteLine("\t<versionNumber>" + version_buildId[0] + "</versionNumber>");
 
             // A buildId element is written only when parseVersion found a fourth part; the "-1"
