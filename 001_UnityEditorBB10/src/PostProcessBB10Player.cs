@@ -152,7 +152,7 @@ namespace UnityEditor.BB10
 
             // The Debug build type means a debug-token package that is not signed; every other
             // build type goes through signBarPackage after the copy.
-            bool debugToken = EditorUserBuildSettings.blackberryBuildType == BlackBerryBuildType.Debug ? true : false;
+            bool debugToken = EditorUserBuildSettings.blackberryBuildType == BlackBerryBuildType.Debug;
 
             EditorUtility.DisplayCancelableProgressBar("Packaging", EditorGUIUtility.TextContent("PlayerSettings.BlackBerryCreateApplicationPackage").text, (++ProgressPos) / ProgressWork);
             // When packaging reports failure, the method ends here: nothing is copied, signed,
@@ -230,7 +230,7 @@ namespace UnityEditor.BB10
             }
 
             // Fewer than four parts keep the whole string as the version number with no build id.
-            if (parts.Length < 4)
+            if (parts.Length < MAX_VERSION_REV)
             {
                 version_buildId[0] = version;
             }
@@ -381,8 +381,8 @@ namespace UnityEditor.BB10
         /// </summary>
         static void InstallDefaultImages(string stagingArea, string assetFolder)
         {
-            string bigSplashPortrait = Path.Combine(stagingArea, @"app_splash_landscape.png");
-            string bigSplashLandscape = Path.Combine(stagingArea, @"app_splash_portrait.png");
+            string bigSplashLandscape = Path.Combine(stagingArea, @"app_splash_landscape.png");
+            string bigSplashPortrait = Path.Combine(stagingArea, @"app_splash_portrait.png");
             string square = Path.Combine(stagingArea, @"app_splash_square.png");
             string icon = Path.Combine(stagingArea, @"app_icon.png");
 
@@ -390,18 +390,18 @@ namespace UnityEditor.BB10
             {
                 // Each staged file is deleted before its copy, so the default replaces whatever
                 // was there.
-                FileUtil.DeleteFileOrDirectory(bigSplashPortrait);
-                FileUtil.CopyFileOrDirectory(assetFolder + "/Landscape-Splash.png", bigSplashPortrait);
-
                 FileUtil.DeleteFileOrDirectory(bigSplashLandscape);
-                FileUtil.CopyFileOrDirectory(assetFolder + "/Portrait-Splash.png", bigSplashLandscape);
+                FileUtil.CopyFileOrDirectory(assetFolder + "/Landscape-Splash.png", bigSplashLandscape);
+
+                FileUtil.DeleteFileOrDirectory(bigSplashPortrait);
+                FileUtil.CopyFileOrDirectory(assetFolder + "/Portrait-Splash.png", bigSplashPortrait);
 
                 FileUtil.DeleteFileOrDirectory(square);
                 FileUtil.CopyFileOrDirectory(assetFolder + "/Square-Splash.png", square);
 
                 // The replaced splash files get the current time as their last-write time.
-                File.SetLastWriteTime(bigSplashPortrait, DateTime.Now);
                 File.SetLastWriteTime(bigSplashLandscape, DateTime.Now);
+                File.SetLastWriteTime(bigSplashPortrait, DateTime.Now);
                 File.SetLastWriteTime(square, DateTime.Now);
             }
             if (!File.Exists(icon))
