@@ -31,7 +31,7 @@ public class Populate : System.Web.UI.Page
 
             // A label ending in a digit gets a letter, otherwise a number, so "Node" becomes "Node
             // 0", then "Node 0 A".
-            if (Char.IsDigit(newNodeText.ToCharArray()[newNodeText.Length - 1]))
+            if (Char.IsDigit(newNodeText[newNodeText.Length - 1]))
             {
                 // 65 is 'A', so i from 0 to 9 gives 'A' to 'J'.
                 newNodeText = newNodeText + " " + (char)(i + 65);
@@ -44,7 +44,7 @@ public class Populate : System.Web.UI.Page
             // Create a new node.
             TreeNode node = new TreeNode(newNodeText);
 
-            // Add a expend handler for future on demand populating
+            // Add an expand handler for future on demand populating
             node.PopulateOnDemand = true;
 
             // Add the new node to the ChildNodes collection of the current node being expanded
