@@ -1,5 +1,5 @@
 /*
- * Stand-in for the UnityEditor side of the Unity editor host: only the members part 001 calls.
+ * Stand-in for the UnityEditor side of the Unity editor host: only the members UnityEditorBB10 calls.
  * Dialogs and progress bars write a line to the console; file panels read the path from one line
  * of Console.In. File operations really copy and delete.
  */

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the UnityEngine side of the Unity editor host: only the members part 001 calls.
+ * Stand-in for the UnityEngine side of the Unity editor host: only the members UnityEditorBB10 calls.
  * Drawn controls write a line to the console; Button reads one line, "y" means pressed.
  */
 using System;

@@ -10,19 +10,19 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
-public class Part003Tests
+public class PopulateTests
 {
-    // Serves 003_part/src/Populate.aspx with 003_part/serve.sh (fastcgi-mono-server4 behind nginx)
+    // Serves Populate/src/Populate.aspx with Populate/serve.sh (fastcgi-mono-server4 behind nginx)
     // and expands the first node at each depth with the postback its expand link makes.
     [Fact]
     public void ServedTreeViewPopulatesOnDemandUpToDepthFive()
     {
-        string root = FindRoot(Path.GetDirectoryName(typeof(Part003Tests).Assembly.Location))
+        string root = FindRoot(Path.GetDirectoryName(typeof(PopulateTests).Assembly.Location))
             ?? FindRoot(Environment.CurrentDirectory) ?? FindRoot(Environment.GetEnvironmentVariable("PWD"));
         Assert.NotNull(root);
         int port = FreePort();
         var serve = Process.Start(new ProcessStartInfo("bash",
-            $"\"{Path.Combine(root, "003_part", "serve.sh")}\" {port}") { UseShellExecute = false });
+            $"\"{Path.Combine(root, "Populate", "serve.sh")}\" {port}") { UseShellExecute = false });
         try
         {
             var web = new WebClient { Proxy = null, Encoding = Encoding.UTF8 };

@@ -1,4 +1,4 @@
-// Example: one call per job of ConfluenceSoapServiceService against a running wiki server.
+// Example: a few calls to each area of ConfluenceSoapServiceService against a running wiki server.
 // Usage: WikiExample.exe <baseUrl> [user] [password]
 using System;
 using System.Linq;
