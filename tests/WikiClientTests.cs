@@ -6,7 +6,7 @@ using System.Text;
 using System.Web.Services.Protocols;
 using Xunit;
 
-namespace Part002 {
+namespace Backend.Tests {
 
 	/// <summary>Runs the in-memory wiki stand-in on a free 127.0.0.1 port.</summary>
 	public sealed class WikiServerFixture : IDisposable {
@@ -25,11 +25,11 @@ namespace Part002 {
 		public void Dispose () { Server.Stop (); }
 	}
 
-	public class Part002Tests : IClassFixture<WikiServerFixture> {
+	public class WikiClientTests : IClassFixture<WikiServerFixture> {
 		readonly ConfluenceSoapServiceService w;
 		readonly string t;
 
-		public Part002Tests (WikiServerFixture f) {
+		public WikiClientTests (WikiServerFixture f) {
 			w = new ConfluenceSoapServiceService (f.BaseUrl);
 			t = w.login ("admin", "pw");
 		}

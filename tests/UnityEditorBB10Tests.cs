@@ -8,17 +8,17 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    [Collection("Part001")]
-    public class Part001Tests : IDisposable
+    [Collection("UnityEditorBB10")]
+    public class UnityEditorBB10Tests : IDisposable
     {
-        readonly string temp = Path.Combine(Path.GetTempPath(), "part001-" + Guid.NewGuid().ToString("N"));
+        readonly string temp = Path.Combine(Path.GetTempPath(), "UnityEditorBB10-" + Guid.NewGuid().ToString("N"));
         readonly string player, staging, install;
         readonly StringWriter output = new StringWriter();
         readonly TextWriter oldOut = Console.Out;
         readonly TextReader oldIn = Console.In;
         readonly string oldTools = Environment.GetEnvironmentVariable("BB10_SDK_TOOLS");
 
-        public Part001Tests()
+        public UnityEditorBB10Tests()
         {
             player = Path.Combine(temp, "player");
             staging = Path.Combine(temp, "staging");
